@@ -58,4 +58,5 @@ namespace Grammar_101
     class Misused_Words_4 : LessonScreen { public Misused_Words_4() : base("Misused words//misused words 4") { } }
     class Misused_Words_5 : LessonScreen { public Misused_Words_5() : base("Misused words//misused words 5") { } }
     class Misused_Words_7 : LessonScreen { public Misused_Words_7() : base("Misused words//misused words 7") { } }
+    class Misused_Words_8 : LessonScreen { public Misused_Words_8() : base("Misused words//misused words 8") { } }
 }

@@ -23,8 +23,7 @@ namespace Grammar_101
             intro.Selected += intro_Selected;
             MenuEntries.Add(intro);
 
-            // The label reads "Kinds of Words" but the entry opens the kinds-of-nouns menu.
-            MenuEntry five = new MenuEntry("Kinds of Words");
+            MenuEntry five = new MenuEntry("Kinds of Nouns");
             five.Selected += Kinds_of_nouns_Selected;
             MenuEntries.Add(five);
 

@@ -76,8 +76,7 @@ namespace Grammar_101
 
         void misused_words8_Selected(object sender, PlayerIndexEventArgs e)
         {
-            // This handler opens the same lesson class as entry seven.
-            ScreenManager.AddScreen(new Misused_Words_7(), e.PlayerIndex);
+            ScreenManager.AddScreen(new Misused_Words_8(), e.PlayerIndex);
             click.Play();
 
         }
