@@ -15,6 +15,7 @@ namespace Grammar_101
         /// 0 when fully shown, 1 when fully off; a new screen starts off and fades in.
         /// </summary>
         float transitionPosition = 1;
+        bool isExiting;
 
         public ScreenManager ScreenManager { get; internal set; }
 
@@ -22,8 +23,6 @@ namespace Grammar_101
         /// The player whose input this screen takes, or null for any player.
         /// </summary>
         public PlayerIndex? ControllingPlayer { get; internal set; }
-
-        public bool IsExiting { get; private set; }
 
         /// <summary>
         /// True once a covered screen has faded out; the ScreenManager then no longer draws it.
@@ -45,10 +44,10 @@ namespace Grammar_101
         public virtual void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             float step = (float)(gameTime.ElapsedGameTime.TotalMilliseconds / TransitionTime.TotalMilliseconds);
-            bool fadingOut = IsExiting || coveredByOtherScreen;
+            bool fadingOut = isExiting || coveredByOtherScreen;
             transitionPosition = MathHelper.Clamp(transitionPosition + (fadingOut ? step : -step), 0, 1);
             IsHidden = coveredByOtherScreen && transitionPosition == 1;
-            if (IsExiting && transitionPosition == 1)
+            if (isExiting && transitionPosition == 1)
                 ScreenManager.RemoveScreen(this);
         }
 
@@ -59,7 +58,7 @@ namespace Grammar_101
         /// </summary>
         public void ExitScreen()
         {
-            IsExiting = true;
+            isExiting = true;
         }
     }
 }
