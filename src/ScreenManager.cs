@@ -47,7 +47,7 @@ namespace Grammar_101
 
         public override void Draw(GameTime gameTime)
         {
-            foreach (GameScreen screen in screens.ToArray())
+            foreach (GameScreen screen in screens)
                 if (!screen.IsHidden)
                     screen.Draw(gameTime);
         }
