@@ -53,6 +53,11 @@ namespace Grammar_101
             backgroundTexture = content.Load<Texture2D>("Background//Building Sentence background");
 
         }
+
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
         /// <summary>
         /// Each handler adds its screen for the player who made the choice and then plays the click
         /// sound.

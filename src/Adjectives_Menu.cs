@@ -59,6 +59,11 @@ namespace Grammar_101
             backgroundTexture = content.Load<Texture2D>("Background//Adjectives background");
 
         }
+
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
         /// <summary>
         /// The new screen is added for the player who made the choice, and the click sound plays
         /// after the screen is added.

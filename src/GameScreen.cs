@@ -39,6 +39,11 @@ namespace Grammar_101
 
         public virtual void LoadContent() { }
 
+        /// <summary>
+        /// Releases what LoadContent loaded, once the screen is removed.
+        /// </summary>
+        public virtual void UnloadContent() { }
+
         public virtual void HandleInput(InputState input) { }
 
         public virtual void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)

@@ -50,6 +50,11 @@ namespace Grammar_101
             // handler calls click.Play().
             click = content.Load<SoundEffect>("Soundeffect//Click");
         }
+
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
         /// <summary>
         /// The lesson screen is pushed for the player who made the choice, and the click sound
         /// plays after the screen is added.

@@ -136,6 +136,11 @@ namespace Grammar_101
             click = content.Load<SoundEffect>("Soundeffect//Click");
             backgroundTexture = content.Load<Texture2D>("Background//Idioms background");
         }
+
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
         #endregion
         #region Draw
 

@@ -39,6 +39,11 @@ namespace Grammar_101
             base.LoadContent();
         }
 
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
+
         #endregion
 
         /// <summary>

@@ -29,6 +29,11 @@ namespace Grammar_101
             base.LoadContent();
         }
 
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
+
         public override void Update(GameTime gameTime, bool otherScreenHasFocus, bool coveredByOtherScreen)
         {
             // Always passes false for coveredByOtherScreen, so the base update never sees this

@@ -34,6 +34,11 @@ namespace Grammar_101
             base.LoadContent();
         }
 
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
+
         /// <summary>
         /// The page is always treated as uncovered, as the existing lesson screens do.
         /// </summary>

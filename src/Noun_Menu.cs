@@ -66,6 +66,11 @@ namespace Grammar_101
             click = content.Load<SoundEffect>("Soundeffect//Click");
             backgroundTexture = content.Load<Texture2D>("Background//Nouns background");
         }
+
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
         #endregion
         
         #region "Handle UI"

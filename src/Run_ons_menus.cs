@@ -51,6 +51,11 @@ namespace Grammar_101
             backgroundTexture = content.Load<Texture2D>("Background//Building Sentence background");
 
         }
+
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
         /// <summary>
         /// Each handler pushes its lesson screen for the choosing player and then plays the click
         /// sound.

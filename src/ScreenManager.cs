@@ -64,8 +64,12 @@ namespace Grammar_101
             screens.Add(screen);
         }
 
+        /// <summary>
+        /// Takes the screen off and unloads its content.
+        /// </summary>
         public void RemoveScreen(GameScreen screen)
         {
+            screen.UnloadContent();
             screens.Remove(screen);
         }
 

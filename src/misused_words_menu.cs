@@ -70,6 +70,11 @@ namespace Grammar_101
             click = content.Load<SoundEffect>("Soundeffect//Click");
             
         }
+
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
         #endregion
 
         #region "Handle UI"

@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Grammar_101;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -71,6 +74,18 @@ public sealed class GameTests : IClassFixture<GameFixture>
         return input;
     }
 
+    /// <summary>
+    /// How many pictures and sounds the screen's own content manager holds.
+    /// </summary>
+    static int Loaded(GameScreen screen)
+    {
+        FieldInfo field = null;
+        for (Type type = screen.GetType(); field == null; type = type.BaseType)
+            field = type.GetField("content", BindingFlags.Instance | BindingFlags.NonPublic);
+        PropertyInfo loadedAssets = typeof(ContentManager).GetProperty("LoadedAssets", BindingFlags.Instance | BindingFlags.NonPublic);
+        return ((ICollection)loadedAssets.GetValue(field.GetValue(screen))).Count;
+    }
+
     [Fact]
     public void The_game_starts_on_the_main_menu_with_all_its_entries()
     {
@@ -115,10 +130,12 @@ public sealed class GameTests : IClassFixture<GameFixture>
     }
 
     /// <summary>
-    /// A lesson of the first commit and one made on LessonScreen.
+    /// Lessons of the first commit and one made on LessonScreen; each unloads its picture once gone.
     /// </summary>
     [Theory]
+    [InlineData(typeof(MainMenuScreen), 12)]
     [InlineData(typeof(MainMenuScreen), 14)]
+    [InlineData(typeof(MainMenuScreen), 15)]
     [InlineData(typeof(Idiomks1), 0)]
     public void A_lesson_fades_in_from_black_and_Back_returns_to_the_menu_under_it(Type menuType, int entry)
     {
@@ -137,11 +154,13 @@ public sealed class GameTests : IClassFixture<GameFixture>
         Assert.Equal(255, alphas.Last());
         Assert.True(alphas.Zip(alphas.Skip(1), (before, after) => before < after).All(rises => rises));
         Assert.True(menu.IsHidden);
+        Assert.Equal(1, Loaded(lesson));
 
         lesson.HandleInput(Press(Keys.Enter));
         RunFrames();
         Assert.Same(menu, Top);
         Assert.False(menu.IsHidden);
+        Assert.Equal(0, Loaded(lesson));
     }
 
     [Fact]
@@ -207,15 +226,18 @@ public sealed class GameTests : IClassFixture<GameFixture>
         RunFrames();
         Assert.Equal(255, mainMenu.TransitionAlpha);
 
-        manager.AddScreen(new Noun_Menu(), null);
+        Idiomks1 idioms = new Idiomks1();
+        manager.AddScreen(idioms, null);
         RunFrames();
+        Assert.Equal(2, Loaded(idioms));
         Assert.Equal(0, mainMenu.TransitionAlpha);
         Assert.True(mainMenu.IsHidden);
 
-        Top.ExitScreen();
+        idioms.ExitScreen();
         RunFrames(80);
         Assert.Same(mainMenu, Top);
         Assert.False(mainMenu.IsHidden);
         Assert.Equal(255, mainMenu.TransitionAlpha);
+        Assert.Equal(0, Loaded(idioms));
     }
 }
