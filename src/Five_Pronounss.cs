@@ -14,11 +14,9 @@ namespace Grammar_101
     /// </summary>
     class Five_Pronounss : MenuScreen
     {
-        //Define Class: Five_Pronounss
         public Five_Pronounss()
             : base("")
         {
-            //Constructor (1)
             MenuEntry demonstratives = new MenuEntry("Demonstrative Pronouns");
             // The on-screen order follows the order of the Add calls, not the order of the handler
             // methods further down.

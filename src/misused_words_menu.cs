@@ -14,11 +14,9 @@ namespace Grammar_101
     /// </summary>
     class Misused_Words_menu : MenuScreen
     {
-        //Define Class: Misused Words Menu
         public Misused_Words_menu()
             : base("")
         {
-            //Constructor (1)
             MenuEntry misused_words1 = new MenuEntry("100 Easily Confused and Misused Words 1");
             // The entries are listed in the order they are added, one to eight, while the handlers
             // below run from eight down to one.
