@@ -87,7 +87,6 @@ namespace Grammar_101
             Rectangle fulscreen = new Rectangle(0, 0, view.Width, view.Height);
             // Equal RGB channels taken from TransitionAlpha fade the background toward black. 0
             // gives black and 255 gives full brightness.
-            byte fade = TransitionAlpha;
             spritebatch.Begin();
             spritebatch.Draw(backgroundTexture, fulscreen, new Color(TransitionAlpha, TransitionAlpha, TransitionAlpha));
             spritebatch.End();

@@ -152,7 +152,6 @@ namespace Grammar_101
             Rectangle fullscreen = new Rectangle(0, 0, viewport.Width, viewport.Height);
             // The background fades in from black, since TransitionAlpha sets all three colour
             // channels; at 128 it is drawn at about half brightness.
-            byte fade = TransitionAlpha;
 
             spriteBatch.Begin();
 

@@ -85,7 +85,6 @@ namespace Grammar_101
             Rectangle fulscreen = new Rectangle(0, 0, view.Width, view.Height);
             // The tint uses TransitionAlpha directly. Equal channels darken the background toward
             // black while the screen transitions.
-            byte fade = TransitionAlpha;
             spritebatch.Begin();
             spritebatch.Draw(backgroundTexture, fulscreen, new Color(TransitionAlpha, TransitionAlpha, TransitionAlpha));
             spritebatch.End();
