@@ -56,9 +56,9 @@ namespace Grammar_101
         public Idioms_62()
             : base("")
         {
-            MenuEntry exitGameMenuEntry = new MenuEntry("Back");
-            MenuEntries.Add(exitGameMenuEntry);
-            exitGameMenuEntry.Selected += OnCancel;
+            MenuEntry back = new MenuEntry("Back");
+            MenuEntries.Add(back);
+            back.Selected += OnCancel;
 
         }
     }

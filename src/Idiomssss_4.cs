@@ -82,9 +82,9 @@ namespace Grammar_101
             : base("")
         {
             // Create our menu entries.
-            MenuEntry next = new MenuEntry("Back");
-            MenuEntries.Add(next);
-            next.Selected += OnCancel;
+            MenuEntry back = new MenuEntry("Back");
+            MenuEntries.Add(back);
+            back.Selected += OnCancel;
         }
     }
 }
