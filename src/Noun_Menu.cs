@@ -23,29 +23,29 @@ namespace Grammar_101
             intro.Selected += intro_Selected;
             MenuEntries.Add(intro);
 
-            MenuEntry five = new MenuEntry("Kinds of Nouns");
-            five.Selected += Kinds_of_nouns_Selected;
-            MenuEntries.Add(five);
+            MenuEntry kinds = new MenuEntry("Kinds of Nouns");
+            kinds.Selected += Kinds_of_nouns_Selected;
+            MenuEntries.Add(kinds);
 
-            MenuEntry menu = new MenuEntry("Common and proper nouns");
-            menu.Selected += Common_and_proper_Selected;
-            MenuEntries.Add(menu);
+            MenuEntry commonAndProper = new MenuEntry("Common and proper nouns");
+            commonAndProper.Selected += Common_and_proper_Selected;
+            MenuEntries.Add(commonAndProper);
 
-            MenuEntry number1 = new MenuEntry("Concrete and Abstract Nouns");
-            number1.Selected += concrete_Abstract_Selected;
-            MenuEntries.Add(number1);
+            MenuEntry concreteAndAbstract = new MenuEntry("Concrete and Abstract Nouns");
+            concreteAndAbstract.Selected += concrete_Abstract_Selected;
+            MenuEntries.Add(concreteAndAbstract);
 
-            MenuEntry number2 = new MenuEntry("Collective Nouns");
-            number2.Selected += collective_nouns_Selected;
-            MenuEntries.Add(number2);
+            MenuEntry collective = new MenuEntry("Collective Nouns");
+            collective.Selected += collective_nouns_Selected;
+            MenuEntries.Add(collective);
 
-            MenuEntry number3 = new MenuEntry("Compound Nouns");
-            number3.Selected += Compound_Nouns_Selected;
-            MenuEntries.Add(number3);
+            MenuEntry compound = new MenuEntry("Compound Nouns");
+            compound.Selected += Compound_Nouns_Selected;
+            MenuEntries.Add(compound);
 
-            MenuEntry number8 = new MenuEntry("Eight Uses of Nouns");
-            number8.Selected += eight_Nouns_Selected;
-            MenuEntries.Add(number8); 
+            MenuEntry eightUses = new MenuEntry("Eight Uses of Nouns");
+            eightUses.Selected += eight_Nouns_Selected;
+            MenuEntries.Add(eightUses); 
         } 
         #endregion
 
