@@ -20,17 +20,17 @@ namespace Grammar_101
             : base("")
         {
 
-            MenuEntry run_ons_menu = new MenuEntry("Run ons 1");
-            run_ons_menu.Selected += new EventHandler<PlayerIndexEventArgs>(run_ons_Selected);
-            MenuEntries.Add(run_ons_menu);
+            MenuEntry run_ons1_menu = new MenuEntry("Run ons 1");
+            run_ons1_menu.Selected += new EventHandler<PlayerIndexEventArgs>(run_ons1_Selected);
+            MenuEntries.Add(run_ons1_menu);
 
-            MenuEntry runs_onss_menu = new MenuEntry("Run ons 2");
-            runs_onss_menu.Selected += new EventHandler<PlayerIndexEventArgs>(runs_onss_Selected);
-            MenuEntries.Add(runs_onss_menu);
+            MenuEntry run_ons2_menu = new MenuEntry("Run ons 2");
+            run_ons2_menu.Selected += new EventHandler<PlayerIndexEventArgs>(run_ons2_Selected);
+            MenuEntries.Add(run_ons2_menu);
 
-            MenuEntry runs_onsss_menu = new MenuEntry("Run ons 3");
-            runs_onsss_menu.Selected += new EventHandler<PlayerIndexEventArgs>(runs_onsss_Selected);
-            MenuEntries.Add(runs_onsss_menu);
+            MenuEntry run_ons3_menu = new MenuEntry("Run ons 3");
+            run_ons3_menu.Selected += new EventHandler<PlayerIndexEventArgs>(run_ons3_Selected);
+            MenuEntries.Add(run_ons3_menu);
         }
         /// <summary>
         /// These fields stay null until LoadContent runs. The handlers and Draw rely on LoadContent
@@ -60,19 +60,19 @@ namespace Grammar_101
         /// Each handler pushes its lesson screen for the choosing player and then plays the click
         /// sound.
         /// </summary>
-        void runs_onsss_Selected(object sender, PlayerIndexEventArgs e)
+        void run_ons3_Selected(object sender, PlayerIndexEventArgs e)
         {
             ScreenManager.AddScreen(new run_ons3(), e.PlayerIndex);
             click.Play();
         }
 
-        void runs_onss_Selected(object sender, PlayerIndexEventArgs e)
+        void run_ons2_Selected(object sender, PlayerIndexEventArgs e)
         {
             ScreenManager.AddScreen(new run_ons2(), e.PlayerIndex);
             click.Play();
         }
 
-        void run_ons_Selected(object sender, PlayerIndexEventArgs e)
+        void run_ons1_Selected(object sender, PlayerIndexEventArgs e)
         {
             ScreenManager.AddScreen(new run_ons1(), e.PlayerIndex);
             click.Play();
