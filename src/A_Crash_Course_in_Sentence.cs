@@ -31,9 +31,9 @@ namespace Grammar_101
             Parts_Of_Speech_menu.Selected += new EventHandler<PlayerIndexEventArgs>(Parts_of_speech_Selected);
             MenuEntries.Add(Parts_Of_Speech_menu);
 
-            MenuEntry The_Parts_of_Speech_menu = new MenuEntry("The Parts of a sentence");
-            The_Parts_of_Speech_menu.Selected += new EventHandler<PlayerIndexEventArgs>(The_Parts_Sentence_Selected);
-            MenuEntries.Add(The_Parts_of_Speech_menu);
+            MenuEntry The_Parts_of_Sentence_menu = new MenuEntry("The Parts of a sentence");
+            The_Parts_of_Sentence_menu.Selected += new EventHandler<PlayerIndexEventArgs>(The_Parts_Sentence_Selected);
+            MenuEntries.Add(The_Parts_of_Sentence_menu);
 
         }
         /// <summary>
