@@ -20,7 +20,7 @@ namespace Grammar_101
             MenuEntry demonstratives = new MenuEntry("Demonstrative Pronouns");
             // The on-screen order follows the order of the Add calls, not the order of the handler
             // methods further down.
-            demonstratives.Selected += Demonstrativess_Selected;
+            demonstratives.Selected += Demonstratives_Selected;
             MenuEntries.Add(demonstratives);
 
             MenuEntry indefinite = new MenuEntry("Indefinite Pronouns");
@@ -94,7 +94,7 @@ namespace Grammar_101
             click.Play();
         }
 
-        void Demonstrativess_Selected(object sender, PlayerIndexEventArgs e)
+        void Demonstratives_Selected(object sender, PlayerIndexEventArgs e)
         {
             ScreenManager.AddScreen(new Demonstratives(), e.PlayerIndex);
             click.Play();
